@@ -69,7 +69,7 @@ public class Sqad : MonoBehaviour {
 					GameLoop.battlefield.rightRifleSoldierOnFieldCount--;
 				}
 				else{
-					GameLoop.battlefield.rightPistolSoldierOnFieldCount -= 1;
+					GameLoop.battlefield.leftRifleSoldierOnFieldCount--;
 				}
 			}
 		}
