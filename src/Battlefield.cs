@@ -41,12 +41,10 @@ public class Battlefield : MonoBehaviour
 		animationMissile.animationStart = new int[] { 8 };
 		animationMissile.animationSpeed = new int[] { 1 };
 
-		troopLeftCount = troopRightCount = 0;
 		aSquads = new List<Sqad>();
 		aRespawnTicks = new List<int>();
 		aLeftMissiles = new List<AircraftMissile>();
 		aRightMissiles = new List<AircraftMissile>();
-		aTicks = 0;
 		initSide(true, GameLoop.lNation, GameLoop.rNation, aLeftMissiles);
 		initSide(false, GameLoop.rNation, GameLoop.lNation, aRightMissiles);
 	}

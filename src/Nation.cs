@@ -28,17 +28,11 @@ public class Nation : MonoBehaviour
 		barracks = GameObject.Find(tSide + "Barracks");
 		// The nation's "no weapon" until our first deal.
 		aWeapon = GameObject.Find(tSide + "NoWeapon").GetComponent<Weapon>();
-		aWeapon.aFirePower = 0;
 		aWeapon.aName = "None";
-		bDealCompetitor = false;
-		aWeaponInterest = displayedWeaponInterest = displayedMaxWeaponInterest = 0;
 		aWeaponInterestProgress = GameObject.Find(tSide + "WeaponInterest").GetComponent<ProgressBar>();
 		governmentStatus = Parameter.AGENT_GOV_OPPOSITION_NONE;
 		populationStatus = Parameter.AGENT_POP_NONE;
-		amountBribed = amountEliminated = amountMediaFunded = 0;
 		aPopulation = Random.Range(Parameter.NATION_POPULATION_MIN_INIT, Parameter.NATION_POPULATION_MAX_INIT);
-		aOffer = aPopUpCounter = 0;
-		bAtWar = false;
 		aPopUp = GameObject.Find(tSide + "PopUp").GetComponent<PopUp>();
 		aPopUp.init(this);
 	}

@@ -13,7 +13,6 @@ public class Research : MonoBehaviour
 	{
 		aText = GetComponent<TextMesh>();
 		aText.text = string.Empty;
-		aWeapon = null;
 	}
 
 	public void displayStats(Weapon pWeapon)

@@ -40,7 +40,6 @@ public class Tutorial : MonoBehaviour
 		{
 			tBoxes[i].setupNextBox(tBoxes, tNextIds[i]);
 		}
-		bTutorialCompleted = false;
 		aText = GameObject.Find("TutorialText").GetComponent<TextMesh>();
 		aNextArrow = GameObject.Find("TutorialNext").renderer;
 		show(tBoxes[0]);
