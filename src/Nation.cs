@@ -26,7 +26,7 @@ public class Nation : MonoBehaviour
 		bIsR = pIsR;
 		string tSide = bIsR ? "R" : "L";
 		barracks = GameObject.Find(tSide + "Barracks");
-		// The nation's "no weapon" until our first deal.
+		// The nation's "no weapon", of fire power 0, until our first deal.
 		aWeapon = GameObject.Find(tSide + "NoWeapon").GetComponent<Weapon>();
 		aWeapon.aName = "None";
 		aWeaponInterestProgress = GameObject.Find(tSide + "WeaponInterest").GetComponent<ProgressBar>();
