@@ -140,28 +140,25 @@ public class Battlefield : MonoBehaviour
 	/// <summary> An idle missile of this side is launched at a shown enemy fighter, if there is one. </summary>
 	public void targetEnemyPlane(bool pIsLeft, Transform pFrom)
 	{
-		foreach (AircraftMissile tMissile in pIsLeft ? aLeftMissiles : aRightMissiles)
+		AircraftMissile tMissile = (pIsLeft ? aLeftMissiles : aRightMissiles).Find(m => !m.isActive);
+		if (tMissile == null)
 		{
-			if (tMissile.isActive)
+			return;
+		}
+		foreach (Sqad tSquad in aSquads)
+		{
+			if (tSquad.nation.bIsR != pIsLeft)
 			{
 				continue;
 			}
-			foreach (Sqad tSquad in aSquads)
+			foreach (Troop tTroop in tSquad.troops)
 			{
-				if (tSquad.nation.bIsR != pIsLeft)
+				if (!tTroop.hidden)
 				{
-					continue;
-				}
-				foreach (Troop tTroop in tSquad.troops)
-				{
-					if (!tTroop.hidden)
-					{
-						tMissile.fromHiddenToShown(pFrom, tTroop.troop, tTroop.troop.transform.position);
-						return;
-					}
+					tMissile.fromHiddenToShown(pFrom, tTroop.troop, tTroop.troop.transform.position);
+					return;
 				}
 			}
-			return;
 		}
 	}
 

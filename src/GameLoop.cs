@@ -80,9 +80,10 @@ public class GameLoop : MonoBehaviour
 	{
 		string[] tLines = Resources.Load<TextAsset>("Weapons").text.Trim().Split('\n');
 		weaponObjects = new GameObject[Parameter.WEAPON_MAX_COUNT];
+		string[][] tWeaponFields = new string[weaponObjects.Length][];
 		for (int i = 0; i < weaponObjects.Length; i++)
 		{
-			string[] tFields = tLines[i].Trim().Split(';');
+			string[] tFields = tWeaponFields[i] = tLines[i].Trim().Split(';');
 			weaponObjects[i] = new GameObject("Weapon" + (i + 1));
 			weaponObjects[i].transform.position = new Vector3(-37.5f + 15 * (i % 6), -70 - 10 * (i / 6), 0);
 			Weapon tWeapon = weaponObjects[i].AddComponent<Weapon>();
@@ -108,10 +109,9 @@ public class GameLoop : MonoBehaviour
 		}
 		for (int i = 0; i < weaponObjects.Length; i++)
 		{
-			string[] tFields = tLines[i].Trim().Split(';');
 			Weapon tWeapon = weaponObjects[i].GetComponent<Weapon>();
-			tWeapon.aNextWeapon1 = weaponNumber(int.Parse(tFields[7]));
-			tWeapon.aNextWeapon2 = weaponNumber(int.Parse(tFields[8]));
+			tWeapon.aNextWeapon1 = weaponNumber(int.Parse(tWeaponFields[i][7]));
+			tWeapon.aNextWeapon2 = weaponNumber(int.Parse(tWeaponFields[i][8]));
 		}
 	}
 
