@@ -51,7 +51,7 @@ public class GameLoop : MonoBehaviour
 		// The positions that the game's logic measures, which the scene holds.
 		GameObject.Find("LBarracks").transform.position = new Vector3(-80, 0, 0);
 		GameObject.Find("RBarracks").transform.position = new Vector3(80, 0, 0);
-		GameObject.Find("Border").transform.position = new Vector3(0, 0, 0);
+		border.transform.position = new Vector3(0, 0, 0);
 
 		loadWeapons();
 
@@ -81,6 +81,8 @@ public class GameLoop : MonoBehaviour
 		string[] tLines = Resources.Load<TextAsset>("Weapons").text.Trim().Split('\n');
 		weaponObjects = new GameObject[Parameter.WEAPON_MAX_COUNT];
 		string[][] tWeaponFields = new string[weaponObjects.Length][];
+		GameObject tLeftSlot = GameObject.Find("LWeapon");
+		GameObject tRightSlot = GameObject.Find("RWeapon");
 		for (int i = 0; i < weaponObjects.Length; i++)
 		{
 			string[] tFields = tWeaponFields[i] = tLines[i].Trim().Split(';');
@@ -94,8 +96,8 @@ public class GameLoop : MonoBehaviour
 			tWeapon.aCollateralDmg = int.Parse(tFields[4]);
 			tWeapon.aCost = int.Parse(tFields[5]);
 			tWeapon.aStatus = int.Parse(tFields[6]);
-			tWeapon.leftWeap = GameObject.Find("LWeapon");
-			tWeapon.rightWeap = GameObject.Find("RWeapon");
+			tWeapon.leftWeap = tLeftSlot;
+			tWeapon.rightWeap = tRightSlot;
 			tWeapon.soldBanner = new GameObject("SoldBanner" + (i + 1));
 			tWeapon.soldBanner.transform.position = weaponObjects[i].transform.position;
 			tWeapon.crateMaterial = Resources.Load<Material>("Crate");
