@@ -231,6 +231,8 @@ public class GameLoop : MonoBehaviour
 		case "RPopUp":
 			pObject.GetComponent<FixedSpritesheet>().wasTouched();
 			break;
+		case "LWeapon": factory.aLWeapon.findSelectedWeapon(); break;
+		case "RWeapon": factory.aRWeapon.findSelectedWeapon(); break;
 		case "BuyButton": factory.aResearch.buy(); break;
 		case "MainNewsHeadline": news.close(); break;
 		case "AgentBlue": news.openAgentProfile(true); break;

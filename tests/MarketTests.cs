@@ -67,6 +67,23 @@ public class MarketTests
 	}
 
 	[Fact]
+	public void tappingANationsWeaponSlotFindsItsWeaponInTheMarket()
+	{
+		Game.start();
+		Game.touch("Weapon1");
+		Game.touch("BuyButton");
+		Game.drop(1, -67.5f, -46);
+		Game.touch("Weapon2");
+		string tStats = Game.text("WeaponStatsScreen");
+		Game.touch("RWeapon");
+		Assert.Equal(tStats, Game.text("WeaponStatsScreen"));
+		Game.touch("LWeapon");
+		Assert.StartsWith("Pocket Pistol", Game.text("WeaponStatsScreen"));
+		Assert.Equal("WeaponResearchedSelected", Game.weapon(1).renderer.material.name);
+		Assert.False(GameLoop.hasFlashStopped(Game.weapon(1).renderer));
+	}
+
+	[Fact]
 	public void theSameWeaponSoldToBothNationsIsSold()
 	{
 		Game.start();
