@@ -5,6 +5,7 @@ using UnityEngine;
 /// border, bombs past the border, and dies once it is past the enemy nation.
 /// </summary>
 public class Aircraft: Troop {
+	private bool bMaterialChosen;
 	
 	public Aircraft() {
 		
@@ -85,9 +86,14 @@ public class Aircraft: Troop {
 	}
 	public void updatePosition(bool updateAnim){
 		if (hidden) {
+			if (bMaterialChosen) {
+				return;
+			}
+			bMaterialChosen = true;
+			// Once each time it is hidden, the plane's material is replaced by a new one, with a
+			// 1-in-3 chance of the propeller plane. This differs from the 1-in-2 chance in init.
+			Destroy(troop.renderer.sharedMaterial);
 			if (isLeft) {
-				// While hidden, a new material is made every call, with a 1-in-3 chance of the
-				// propeller plane. This differs from the 1-in-2 chance in init.
 				if(Random.Range(0, 3) == 0){
 					troop.renderer.material = (Material)Instantiate(Battlefield.leftPlane);
 				} else {
@@ -102,6 +108,7 @@ public class Aircraft: Troop {
 			}
 			return;
 		}
+		bMaterialChosen = false;
 		
 		if (updateAnimation(updateAnim)){
 			aPosition.Set(troop.transform.position.x + xMove, troop.transform.position.y + yMove, troop.transform.position.z);

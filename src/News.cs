@@ -162,12 +162,11 @@ public class News : MonoBehaviour
 		// The next Peek shows the following queued headline.
 		if (aSecondaryNews.ToArray().Length != 0)
 		{
-			aSecondaryCounter++;
-			
 			if (aSecondaryCounter < 610)
 			{
 				aSecondaryNewsObject.GetComponent<TextMesh>().text = aSecondaryNews.Peek();
 				aSecondaryNewsObject.transform.Translate(-(Parameter.NEWS_SECONDARY_SPEED), 0f, 0f);
+				aSecondaryCounter++;
 			}
 			else
 			{

@@ -30,7 +30,6 @@ public class Weapon : MonoBehaviour
 
 	private void Start()
 	{	
-		setStatus(aStatus);
 		initialPoint = this.transform.position;
 		if(this.soldBanner != null)
 		{
@@ -39,6 +38,7 @@ public class Weapon : MonoBehaviour
 			this.soldBannerPos = new Vector3(this.soldBanner.transform.position.x, this.soldBanner.transform.position.y, Parameter.HIDDEN);
 			this.soldBanner.transform.position = this.soldBannerPos;
 		}
+		setStatus(aStatus);
 	}
 
 	public void setStatus(int pStatus)
@@ -56,13 +56,16 @@ public class Weapon : MonoBehaviour
 		{
 			this.renderer.material = this.weaponResearchedMaterial;
 		}
-		else if(this.aStatus == Parameter.WEAPON_SOLD && this.soldBanner != null)
+		else if(this.aStatus == Parameter.WEAPON_SOLD)
 		{
 			this.renderer.material = this.weaponIconMaterial;
-			this.soldBannerPos.x = this.soldBanner.transform.position.x;
-			this.soldBannerPos.y = this.soldBanner.transform.position.y;
-			this.soldBannerPos.z = Parameter.WEAPON_SOLD_VISIBLE;
-			this.soldBanner.transform.position = this.soldBannerPos;
+			if(this.soldBanner != null)
+			{
+				this.soldBannerPos.x = this.soldBanner.transform.position.x;
+				this.soldBannerPos.y = this.soldBanner.transform.position.y;
+				this.soldBannerPos.z = Parameter.WEAPON_SOLD_VISIBLE;
+				this.soldBanner.transform.position = this.soldBannerPos;
+			}
 		}
 	}
 

@@ -56,6 +56,19 @@ public class StartTests
 	}
 
 	[Fact]
+	public void eachTickerHeadlineStartsWhereTheLastOneDid()
+	{
+		Game.start();
+		Transform tTicker = GameObject.Find("SecondaryNewsHeadLine").transform;
+		float tStart = tTicker.position.x;
+		while (Game.text("SecondaryNewsHeadLine") == Parameter.NEWS_SECONDARY_INIT)
+		{
+			Game.tick(1);
+		}
+		Assert.Equal(tStart, tTicker.position.x, 1);
+	}
+
+	[Fact]
 	public void aFlashBlinksForItsDurationThenLeavesTheRendererAsItWas()
 	{
 		Game.start();

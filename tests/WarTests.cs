@@ -44,7 +44,10 @@ public class WarTests
 	{
 		airWar();
 		Aircraft tFighter = GameObject.Find("LFighter0").GetComponent<Aircraft>();
+		Game.tick(2);
+		Material tMaterial = tFighter.renderer.material;
 		tickUntil(() => !tFighter.hidden, 200);
+		Assert.Same(tMaterial, tFighter.renderer.material);
 		float tX = tFighter.transform.position.x;
 		Assert.True(tX < GameLoop.border.border.transform.position.x);
 		Game.tick(10);

@@ -12,6 +12,11 @@ namespace UnityEngine
 		{
 			return (Object)pOriginal.MemberwiseClone();
 		}
+
+		/// <summary> Only materials are destroyed: a copy holds nothing that the collector does not free. </summary>
+		public static void Destroy(Object pObject)
+		{
+		}
 	}
 
 	public class Component : Object
