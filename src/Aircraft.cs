@@ -16,8 +16,8 @@ public class Aircraft: Troop {
 		enemyRacks = eR;
 		border = b;
 		troop = t;
-		// Type 4 is passed to dropBomb so the battlefield can tell this weapon's bombs apart.
-		weaponType = 4;
+		// The AIRCRAFT type is passed to dropBomb so the battlefield can tell this weapon's bombs apart.
+		weaponType = Parameter.AIRCRAFT;
 			
 		if (isLeft){	
 			xUnhideVector = new Vector3(15.0f, 0.0f, 0.0f);		
@@ -25,9 +25,9 @@ public class Aircraft: Troop {
 			xUnhideVector = new Vector3(-15.0f, 0.0f, 0.0f);
 		}
 		animation = troop.AddComponent<SoldierSpritesheet>();
-		// This gives the per-step x move: 6 × 0.04 × racks distance ÷ travel time. For example,
-		// with racks 400 apart and a time of 20, each step moves 4.8.
-		xMove = 6f * (enemyRacks.transform.position.x - myRacks.transform.position.x) * 0.04f / Parameter.TIME_TAKEN_TO_REACH_ENEMY_RACKS;
+		// This gives the per-step x move: speed modifier × update time × racks distance ÷ travel
+		// time. For example, with 6 × 0.04, racks 400 apart and a time of 20, each step moves 4.8.
+		xMove = Parameter.FIGHTER_SPEED_MODIFIER * (enemyRacks.transform.position.x - myRacks.transform.position.x) * Parameter.TROOP_UPDATE_TIME / Parameter.TIME_TAKEN_TO_REACH_ENEMY_RACKS;
 		if (isLeft) {
 			if(UnityEngine.Random.Range(0, 2) == 1){
 				troop.renderer.sharedMaterial = (Material)Instantiate(Battlefield.leftPlane);
@@ -58,7 +58,7 @@ public class Aircraft: Troop {
 		} else {
 			troop.transform.position = myRacks.transform.position + Parameter.TROOP_HIDE_VECTOR_RIGHT;
 		}
-		currentState = 1;
+		currentState = TroopStates.FINE;
 		deathCounter = 0;
 		fired = false;
 		
@@ -70,14 +70,14 @@ public class Aircraft: Troop {
 		if (isLeft){
 			// Each extra plane on a side is drawn 25% smaller and 4 units higher. The count is
 			// never lowered here, so from the fourth plane on the factor is 0 or below.
-			appropriateScale.Set(troop.transform.localScale.x * (1.0f - 0.25f * GameLoop.battlefield.troopLeftCount) , troop.transform.localScale.y, troop.transform.localScale.z * (1.0f - 0.25f * GameLoop.battlefield.troopLeftCount));
-			yVar.Set(0, myRacks.transform.position.y + 42.0f + 4.0f * GameLoop.battlefield.troopLeftCount, 10.0f);
+			appropriateScale.Set(troop.transform.localScale.x * (1.0f - Parameter.FIGHTER_SCALE * GameLoop.battlefield.troopLeftCount) , troop.transform.localScale.y, troop.transform.localScale.z * (1.0f - Parameter.FIGHTER_SCALE * GameLoop.battlefield.troopLeftCount));
+			yVar.Set(0, myRacks.transform.position.y + Parameter.FIGHTER_Y_BASE + Parameter.FIGHTER_Y_MODIFIER * GameLoop.battlefield.troopLeftCount, Parameter.FIGHTER_Z_MODIFIER);
 			GameLoop.battlefield.troopLeftCount++;
 		} else {
-			appropriateScale.Set(troop.transform.localScale.x * (1.0f - 0.25f * GameLoop.battlefield.troopRightCount) , troop.transform.localScale.y, troop.transform.localScale.z * (1.0f - 0.25f * GameLoop.battlefield.troopRightCount));
+			appropriateScale.Set(troop.transform.localScale.x * (1.0f - Parameter.FIGHTER_SCALE * GameLoop.battlefield.troopRightCount) , troop.transform.localScale.y, troop.transform.localScale.z * (1.0f - Parameter.FIGHTER_SCALE * GameLoop.battlefield.troopRightCount));
 			// The extra 2 on the right side keeps right and left planes at different heights when
 			// they have the same count.
-			yVar.Set(0, myRacks.transform.position.y + 42.0f + 4.0f * GameLoop.battlefield.troopRightCount + 2.0f, 10.0f);
+			yVar.Set(0, myRacks.transform.position.y + Parameter.FIGHTER_Y_BASE + Parameter.FIGHTER_Y_MODIFIER * GameLoop.battlefield.troopRightCount + 2.0f, Parameter.FIGHTER_Z_MODIFIER);
 			GameLoop.battlefield.troopRightCount++;
 		}
 		yMove = 0.0f;
@@ -122,57 +122,57 @@ public class Aircraft: Troop {
 			animation.updateTiling();
 		}
 		switch(currentState){
-		case 3:	
+		case TroopStates.DEAD:	
 			toUpdatePosition = false;
 			if (animation.isDone){
 				animation.resetAnimation();
 			} 
 			deathCounter++;
-			// After five calls in the death state the plane goes back to hidden.
-			if (deathCounter >= 5) {
+			// After TROOP_FLYING_DEATH_TIME calls in the death state the plane goes back to hidden.
+			if (deathCounter >= Parameter.TROOP_FLYING_DEATH_TIME) {
 				deathCounter = 0;
 				fromDeathToHidden();
 			}
 			break;
-		case 2:
+		case TroopStates.DYING:
 			if (animation.isDone){
-				currentState = 3;
+				currentState = TroopStates.DEAD;
 				animation.currentAnimation = 3;
 				animation.resetAnimation();
 			}
 			toUpdatePosition = false;
 			break;
-		case 0:
+		case Parameter.TROOP_SHOOTING:
 			if (animation.isDone){
 				if (beyondEnemyNation()){
 					fromHiddenToShown();
 				}else {
-					animation.currentAnimation = 1;
-					currentState= 1;
+					animation.currentAnimation = SoldierAnimations.STEADYRUN;
+					currentState= TroopStates.FINE;
 				}
 				animation.resetAnimation();
 			}
 			break;
-		case 1:
+		case TroopStates.FINE:
 			if (animation.isDone){
 				// Past the border, a plane past the enemy nation switches to dying. Otherwise it
 				// has a 50% chance to bomb on each finished animation. On its own side it always
 				// fires at enemy planes.
 				if (beyondBorder()){
 					if (beyondEnemyNation()) {
-						animation.currentAnimation = 1;
-						currentState = 3;
+						animation.currentAnimation = SoldierAnimations.STEADYRUN;
+						currentState = TroopStates.DEAD;
 					} else {
 						if (UnityEngine.Random.Range(0, 2) == 0){
 							GameLoop.battlefield.dropBomb(isLeft, troop.transform, weaponType);
 							animation.currentAnimation = 0;
-							currentState = 0;
+							currentState = Parameter.TROOP_SHOOTING;
 						}
 					}
 				} else {
 					GameLoop.battlefield.targetEnemyPlane(isLeft, troop.transform);
 					animation.currentAnimation = 0;
-					currentState = 0;
+					currentState = Parameter.TROOP_SHOOTING;
 				}
 				animation.resetAnimation();
 			}

@@ -25,8 +25,8 @@ public class AircraftMissile: MonoBehaviour {
 		missile = m;
 		isActive = false;
 		isExploding = false;
-		// The hiding spot is 100 units deep in z behind the racks.
-		hideVector = new Vector3(racks.transform.position.x, racks.transform.position.y, racks.transform.position.z + 100.0f);
+		// The hiding spot is MISSILE_Z_HIDER units deep in z behind the racks.
+		hideVector = new Vector3(racks.transform.position.x, racks.transform.position.y, racks.transform.position.z + Parameter.MISSILE_Z_HIDER);
 		newPosition = new Vector3(hideVector.x, hideVector.y, hideVector.z);
 		if (isLeft) {
 			missile.renderer.sharedMaterial = (Material)Instantiate(Battlefield.leftMissile);
@@ -57,31 +57,31 @@ public class AircraftMissile: MonoBehaviour {
 		if (updateAnimation(updateAnim)){
 			// Clamping each axis separately means a target close in one axis is matched exactly on
 			// that axis while the other axes keep moving at full step.
-			if (Mathf.Abs(targetPosition.x - missile.transform.position.x) < 4.0f){
+			if (Mathf.Abs(targetPosition.x - missile.transform.position.x) < Parameter.MISSILE_X_SPEED){
 				xMove = targetPosition.x - missile.transform.position.x;
 			} else {
 				if (targetPosition.x - missile.transform.position.x < 0) {
-					xMove = -4.0f;
+					xMove = -Parameter.MISSILE_X_SPEED;
 				} else {
-					xMove = 4.0f;
+					xMove = Parameter.MISSILE_X_SPEED;
 				}
 			}
-			if (Mathf.Abs(targetPosition.y - missile.transform.position.y) < 8.0f){
+			if (Mathf.Abs(targetPosition.y - missile.transform.position.y) < Parameter.MISSILE_Y_SPEED){
 				yMove = targetPosition.y - missile.transform.position.y;
 			} else {
 				if (targetPosition.y - missile.transform.position.y < 0) {
-					yMove = -8.0f;
+					yMove = -Parameter.MISSILE_Y_SPEED;
 				} else {
-					yMove = 8.0f;
+					yMove = Parameter.MISSILE_Y_SPEED;
 				}
 			}
-			if (Mathf.Abs(targetPosition.z - missile.transform.position.z) < 8.0f){
+			if (Mathf.Abs(targetPosition.z - missile.transform.position.z) < Parameter.MISSILE_Z_SPEED){
 				zMove = targetPosition.z - missile.transform.position.z;
 			} else {
 				if (targetPosition.z - missile.transform.position.z < 0) {
-					zMove = -8.0f;
+					zMove = -Parameter.MISSILE_Z_SPEED;
 				} else {
-					zMove = 8.0f;
+					zMove = Parameter.MISSILE_Z_SPEED;
 				}
 			}
 			newPosition.Set(missile.transform.position.x + xMove, missile.transform.position.y + yMove, missile.transform.position.z + zMove);
@@ -106,9 +106,9 @@ public class AircraftMissile: MonoBehaviour {
 		targetPosition = targPos;			
 		// These moves are replaced by the clamped steps on the first updatePosition, so they
 		// matter only if nothing else moves the missile.
-		xMove = (targetPosition.x - missile.transform.position.x) * 0.04f / 3f;
-		yMove = (targetPosition.y - missile.transform.position.y) * 0.04f / 3f;
-		zMove = (targetPosition.z - missile.transform.position.z) * 0.04f / 3f;
+		xMove = (targetPosition.x - missile.transform.position.x) * Parameter.TROOP_UPDATE_TIME / Parameter.MISSILE_TARGET_REACH;
+		yMove = (targetPosition.y - missile.transform.position.y) * Parameter.TROOP_UPDATE_TIME / Parameter.MISSILE_TARGET_REACH;
+		zMove = (targetPosition.z - missile.transform.position.z) * Parameter.TROOP_UPDATE_TIME / Parameter.MISSILE_TARGET_REACH;
 	}
 	
 	
@@ -132,10 +132,10 @@ public class AircraftMissile: MonoBehaviour {
 					isExploding = true;				
 					if (target != null && target.GetComponent<Troop>() != null){
 						if (UnityEngine.Random.Range(0.0f, 1.0f) < 0.4f){
-							// State 2 and animation 2 put the target into its hit animation, which
-							// then moves on to state 3.
-							target.GetComponent<Troop>().currentState = 2;
-							target.GetComponent<Troop>().animation.currentAnimation = 2;
+							// DYING and FINISH put the target into its hit animation, which then
+							// moves on to DEAD.
+							target.GetComponent<Troop>().currentState = TroopStates.DYING;
+							target.GetComponent<Troop>().animation.currentAnimation = SoldierAnimations.FINISH;
 							SoundSystem.missileExploding();
 						}
 					}
