@@ -103,9 +103,9 @@ public class News : MonoBehaviour
 
 	public void updateStatus(bool pUpdateMainNews)
 	{
-		// View 5 lowers the main news box into place. Every other view raises it out of sight and
-		// slides both agent cards off to the left.
-		if (GameLoop.aView == 5)
+		// The news view lowers the main news box into place. Every other view raises it out of
+		// sight and slides both agent cards off to the left.
+		if (GameLoop.aView == Parameter.NEWS_SCREEN)
 		{
 			if (aMainNewsBoxObject.transform.position.y > 104f)
 			{
@@ -160,7 +160,7 @@ public class News : MonoBehaviour
 
 		// A headline stays on the ticker for about 610 calls of this method and is then dropped.
 		// The next Peek shows the following queued headline.
-		if (aSecondaryNews.ToArray().Length != 0)
+		if (aSecondaryNews.Count != 0)
 		{
 			if (aSecondaryCounter < 610)
 			{
@@ -179,7 +179,7 @@ public class News : MonoBehaviour
 			}
 		}
 		
-		if (pUpdateMainNews && aMainNews.ToArray().Length != 0)
+		if (pUpdateMainNews && aMainNews.Count != 0)
 		{
 			aMainCounter++;
 			
@@ -576,17 +576,17 @@ public class News : MonoBehaviour
                 blueWarStat = Parameter.AGENT_WAR_LOW;
             }
 
-			// The type names are indexed by the factory weapon's aType from 0 to 6. Any other
+			// The type names are chosen by the factory weapon's aType, PISTOL to WMD. Any other
 			// value leaves the previous name in place.
 			switch (GameLoop.factory.aLWeapon.aType)
 			{
-			case 0: blueWeaponType = "Pistol"; break;
-			case 1: blueWeaponType = "Rifle/Automatic"; break;
-			case 2: blueWeaponType = "Armored Vehicle"; break;
-			case 3: blueWeaponType = "Helicopter"; break;
-			case 4: blueWeaponType = "Aircraft"; break;
-			case 5: blueWeaponType = "Missle"; break;
-			case 6: blueWeaponType = "WMD"; break;
+			case Parameter.PISTOL: blueWeaponType = "Pistol"; break;
+			case Parameter.RIFLE: blueWeaponType = "Rifle/Automatic"; break;
+			case Parameter.ARMORED_VEHICLES: blueWeaponType = "Armored Vehicle"; break;
+			case Parameter.HELICOPTER: blueWeaponType = "Helicopter"; break;
+			case Parameter.AIRCRAFT: blueWeaponType = "Aircraft"; break;
+			case Parameter.MISSILE: blueWeaponType = "Missle"; break;
+			case Parameter.WMD: blueWeaponType = "WMD"; break;
 			}
 		}
 
@@ -693,13 +693,13 @@ public class News : MonoBehaviour
 
             switch (GameLoop.factory.aRWeapon.aType)
             {
-                case 0: redWeaponType = "Pistol"; break;
-                case 1: redWeaponType = "Rifle/Automatic"; break;
-                case 2: redWeaponType = "Armored Vehicle"; break;
-                case 3: redWeaponType = "Helicopter"; break;
-                case 4: redWeaponType = "Aircraft"; break;
-                case 5: redWeaponType = "Missle"; break;
-                case 6: redWeaponType = "WMD"; break;
+                case Parameter.PISTOL: redWeaponType = "Pistol"; break;
+                case Parameter.RIFLE: redWeaponType = "Rifle/Automatic"; break;
+                case Parameter.ARMORED_VEHICLES: redWeaponType = "Armored Vehicle"; break;
+                case Parameter.HELICOPTER: redWeaponType = "Helicopter"; break;
+                case Parameter.AIRCRAFT: redWeaponType = "Aircraft"; break;
+                case Parameter.MISSILE: redWeaponType = "Missle"; break;
+                case Parameter.WMD: redWeaponType = "WMD"; break;
             }
         }
 

@@ -55,7 +55,7 @@ public class Sqad : MonoBehaviour {
 		// change nothing. This reads troops[0], so the squad must not be empty here.
 		if (this.isHidden == false && isVisible == false){
 			//Count -1 for soldiers on the field
-			if (this.troops[0].weaponType == 0){
+			if (this.troops[0].weaponType == Parameter.PISTOL){
 					if (this.nation.bIsR){
 						GameLoop.battlefield.rightPistolSoldierOnFieldCount -= 1;
 					}
@@ -64,7 +64,7 @@ public class Sqad : MonoBehaviour {
 					}
 		
 			}
-			else if (this.troops[0].weaponType == 1){
+			else if (this.troops[0].weaponType == Parameter.RIFLE){
 				if (this.nation.bIsR){
 					GameLoop.battlefield.rightRifleSoldierOnFieldCount--;
 				}
