@@ -168,17 +168,17 @@ public class Weapon : MonoBehaviour
 	{
 				// Box x bounds are fixed for the main camera position and shifted by how far the
 				// camera has panned from CAMERA_MAIN_X.
-				if((this.transform.position.x < Parameter.WEAPON_LEFT_BOX_END_X + ((new Vector3(GameLoop.camera.transform.position.x, 0, 0)).x - Parameter.CAMERA_MAIN_X))
-				&& (this.transform.position.x > Parameter.WEAPON_LEFT_BOX_START_X + ((new Vector3(GameLoop.camera.transform.position.x, 0, 0)).x - Parameter.CAMERA_MAIN_X)))
+				if((this.transform.position.x < Parameter.WEAPON_LEFT_BOX_END_X + (GameLoop.camera.transform.position.x - Parameter.CAMERA_MAIN_X))
+				&& (this.transform.position.x > Parameter.WEAPON_LEFT_BOX_START_X + (GameLoop.camera.transform.position.x - Parameter.CAMERA_MAIN_X)))
 				{
 					// END_Y is the lower bound and START_Y the upper one.
 					if(this.transform.position.y > Parameter.WEAPON_BOX_END_Y
 						&& this.transform.position.y < Parameter.WEAPON_BOX_START_Y)
 					{
-						// A drop is accepted when the nation has no competitor deal, or when the
-						// competitor weapon's interest percentage is below 15.
+						// A drop is accepted when the nation has no competitor deal, or when the competitor
+						// weapon's interest percentage is below COMPETITOR_REPLACEABLE_WEAPON_WI.
 						if((GameLoop.lNation.bDealCompetitor == false) 
-						|| Nation.calculatePercentageWI(GameLoop.lNation.aWeaponInterest, GameLoop.lNation.aWeapon.aFirePower) < 15)
+						|| Nation.calculatePercentageWI(GameLoop.lNation.aWeaponInterest, GameLoop.lNation.aWeapon.aFirePower) < Parameter.COMPETITOR_REPLACEABLE_WEAPON_WI)
 						{
 							if(GameLoop.lNation.bDealCompetitor)
 							{
@@ -204,14 +204,14 @@ public class Weapon : MonoBehaviour
 					}
 				}
 				// The right box uses its own bounds and is checked independently of the left box.
-				if((this.transform.position.x < Parameter.WEAPON_RIGHT_BOX_END_X + ((new Vector3(GameLoop.camera.transform.position.x, 0, 0)).x - Parameter.CAMERA_MAIN_X))
-				&& (this.transform.position.x > Parameter.WEAPON_RIGHT_BOX_START_X + ((new Vector3(GameLoop.camera.transform.position.x, 0, 0)).x - Parameter.CAMERA_MAIN_X)))
+				if((this.transform.position.x < Parameter.WEAPON_RIGHT_BOX_END_X + (GameLoop.camera.transform.position.x - Parameter.CAMERA_MAIN_X))
+				&& (this.transform.position.x > Parameter.WEAPON_RIGHT_BOX_START_X + (GameLoop.camera.transform.position.x - Parameter.CAMERA_MAIN_X)))
 				{
 					if(this.transform.position.y > Parameter.WEAPON_BOX_END_Y
 						&& this.transform.position.y < Parameter.WEAPON_BOX_START_Y)
 					{
 						if((GameLoop.rNation.bDealCompetitor == false) 
-						|| Nation.calculatePercentageWI(GameLoop.rNation.aWeaponInterest, GameLoop.rNation.aWeapon.aFirePower) < 15)
+						|| Nation.calculatePercentageWI(GameLoop.rNation.aWeaponInterest, GameLoop.rNation.aWeapon.aFirePower) < Parameter.COMPETITOR_REPLACEABLE_WEAPON_WI)
 						{
 							if(GameLoop.rNation.bDealCompetitor)
 							{
